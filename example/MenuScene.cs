@@ -1,5 +1,4 @@
-// Does the Unity engine's part: builds the scene, wires the scripts, sends Start, then each button
-// read from standard input (SCRIPT.METHOD, a line each) and a frame.
+// Does the Unity engine's part: builds the scene, wires the scripts, sends Start, buttons and frames.
 using System;
 using UnityEngine;
 using UnityEngine.UI;

@@ -9,11 +9,8 @@ public class Menumanager : MonoBehaviour {
 	public GameObject levelSelection;
 	public GameObject exitmenu;
 
-	/// <summary>
-	/// Start leaves mainMenu as set in the scene and only hides the other panels, so the menu must
-	/// be active in the scene for the player to see anything.
-	/// </summary>
 	void Start () {
+		mainMenu.SetActive (true);
 		infomenu.SetActive (false);
 		exitmenu.SetActive (false);
 		vehicleSelection.SetActive (false);
@@ -34,12 +31,11 @@ public class Menumanager : MonoBehaviour {
 		mainMenu.SetActive (false);
 		infomenu.SetActive (true);
 	}
-	/// <summary>
-	/// Back only returns from the info panel; vehicle and level selection are not hidden here.
-	/// </summary>
 	public void Back()
 	{
 		infomenu.SetActive (false);
+		vehicleSelection.SetActive (false);
+		levelSelection.SetActive (false);
 		mainMenu.SetActive (true);
 	}
 	public void Rateus()

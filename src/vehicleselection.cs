@@ -20,9 +20,7 @@ public class vehicleselection : MonoBehaviour
 
     void Update()
     {
-        // Hiding next at index 2 and prev at 0 is the only thing keeping vehicleSelected within 0
-        // to 2, since nextbtn and prevbtn step it without bounds.
-        if (vehicleSelected == 2)
+        if (vehicleSelected == Vehicles.Length - 1)
         {
             next.gameObject.SetActive(false);
         }
@@ -40,6 +38,10 @@ public class vehicleselection : MonoBehaviour
             prev.gameObject.SetActive(true);
         }
 
+        for (int i = 0; i < Vehicles.Length; i++)
+        {
+            Vehicles[i].SetActive(i == vehicleSelected);
+        }
     }
 
     public Button next;
@@ -47,12 +49,14 @@ public class vehicleselection : MonoBehaviour
 
     public void nextbtn()
     {
-        vehicleSelected++;
+        if (vehicleSelected < Vehicles.Length - 1)
+            vehicleSelected++;
     }
 
     public void prevbtn()
     {
-        vehicleSelected--;
+        if (vehicleSelected > 0)
+            vehicleSelected--;
     }
 
     public void Next()

@@ -1,7 +1,7 @@
-// Stand-in for the Unity engine: only what the scripts, the example and the tests call.
+// Stand-in for the Unity engine, with only what this project calls.
 using System;
 using System.Collections.Generic;
-using System.Reflection;
+using static System.Reflection.BindingFlags;
 
 namespace UnityEngine
 {
@@ -11,8 +11,8 @@ namespace UnityEngine
 
 		public void SendMessage(string methodName)
 		{
-			var method = GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-			if (method == null) Console.WriteLine(GetType().Name + " has no " + methodName);
+			var method = GetType().GetMethod(methodName, Instance | Public | NonPublic);
+			if (method == null) Console.WriteLine($"{GetType().Name} has no {methodName}");
 			else method.Invoke(this, null);
 		}
 	}

@@ -22,8 +22,12 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void StartHidesAllButTheMainMenu() =>
-		Assert.Equal("infomenu hidden\nexitmenu hidden\nvehicleSelection hidden\nlevelSelection hidden\nprev hidden\n", screen.ToString());
+	public void StartHidesAllButTheMainMenu()
+	{
+		Assert.StartsWith("infomenu hidden\nexitmenu hidden\nvehicleSelection hidden\nlevelSelection hidden\nprev hidden\n", screen.ToString());
+		scene.menu.mainMenu.SetActive(false);
+		Assert.StartsWith("mainMenu shown\n", Press("Menumanager.Start"));
+	}
 
 	[Fact]
 	public void PlayGoesToVehicleSelection() =>
@@ -32,8 +36,8 @@ public class MenuTests
 	[Fact]
 	public void InfoAndBack()
 	{
-		Assert.Equal("mainMenu hidden\ninfomenu shown\n", Press("Menumanager.Info"));
-		Assert.Equal("infomenu hidden\nmainMenu shown\n", Press("Menumanager.Back"));
+		Assert.Equal("mainMenu hidden\ninfomenu shown\ninfomenu hidden\nmainMenu shown\n", Press("Menumanager.Info", "Menumanager.Back"));
+		Assert.EndsWith("levelSelection hidden\nmainMenu shown\n", Press("Menumanager.Play", "vehicleselection.Next", "Menumanager.Back"));
 	}
 
 	[Fact]
@@ -46,19 +50,27 @@ public class MenuTests
 	[Fact]
 	public void ExitThenNoReturnsAndYesQuits()
 	{
-		Assert.Equal("mainMenu hidden\nexitmenu shown\n", Press("Menumanager.Exit"));
-		Assert.Equal("exitmenu hidden\nmainMenu shown\n", Press("Menumanager.No"));
+		Assert.Equal("mainMenu hidden\nexitmenu shown\nexitmenu hidden\nmainMenu shown\n", Press("Menumanager.Exit", "Menumanager.No"));
 		var quit = false;
 		Application.quitting += () => quit = true;
-		Press("Menumanager.Exit", "Menumanager.Yes");
+		Press("Menumanager.Yes");
 		Assert.True(quit);
 	}
 
 	[Fact]
 	public void NextAndPrevStepThroughTheVehicles()
 	{
-		Assert.Equal("prev shown\nnext hidden\n", Press("vehicleselection.nextbtn", "vehicleselection.nextbtn"));
-		Assert.Equal("next shown\n", Press("vehicleselection.prevbtn"));
+		Assert.Equal("prev shown\nvehicle0 hidden\nvehicle1 shown\nnext hidden\nvehicle1 hidden\nvehicle2 shown\n",
+			Press("vehicleselection.nextbtn", "vehicleselection.nextbtn"));
+		Assert.Equal("next shown\nvehicle1 shown\nvehicle2 hidden\n", Press("vehicleselection.prevbtn"));
+	}
+
+	[Fact]
+	public void NextAndPrevStayWithinTheVehicles()
+	{
+		scene.selection.Vehicles = scene.selection.Vehicles[..2];
+		Assert.Equal("next hidden\nprev shown\nvehicle0 hidden\nvehicle1 shown\n",
+			Press("vehicleselection.prevbtn", "vehicleselection.nextbtn", "vehicleselection.nextbtn"));
 	}
 
 	[Fact]
